@@ -85,10 +85,10 @@ namespace Archmage
                     if (t.CheckForT())
                     {
                         Card c;
-                        // A tunneller heading East or South lays an east-west T and turns East or
-                        // West; one heading North or West lays a north-south T and turns North or
+                        // A tunneller heading North or South lays an east-west T and turns East or
+                        // West; one heading East or West lays a north-south T and turns North or
                         // South.
-                        if (t.facing == Direction.East || t.facing == Direction.South)
+                        if (t.facing == Direction.North || t.facing == Direction.South)
                         {
                             c = Card.Generate(CardType.TEastWest);
                             t.ChoosePath(Direction.East, Direction.West);

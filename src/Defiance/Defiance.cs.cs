@@ -333,7 +333,7 @@ namespace Defiance
 			return inputs.Min();
 		}
 		
-		public static T Take<T>(List<T> list)
+		public static T Take<T>(this List<T> list)
 		{
 			// On an empty list this becomes Next(0), which returns 0, so the list[0] access throws
 			// ArgumentOutOfRangeException.
@@ -344,13 +344,13 @@ namespace Defiance
 			return value;
 		}
 		
-		public static void AddMany<T>(List<T> list, T value, int times)
+		public static void AddMany<T>(this List<T> list, T value, int times)
 		{
 			for(int i = 0; i < times; i++)
 				list.Add(value);
 		}
 		
-		public static T ChooseOne<T>(List<T> list)
+		public static T ChooseOne<T>(this List<T> list)
 		{
 			int i = Random(list.Count - 1);
 			
