@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Archmage;
 using Archmage.Properties;
+using Defiance;
 
 namespace Adventure
 {
@@ -56,11 +57,155 @@ public partial class frmMain : Form
   public void DoAction(PlayerActions act)
   {
     if (!Player.alive) return;
-    if (act == PlayerActions.North) dungeon.MoveForward(Direction.North);
-    if (act == PlayerActions.South) dungeon.MoveForward(Direction.South);
-    if (act == PlayerActions.East) dungeon.MoveForward(Direction.East);
-    if (act == PlayerActions.West) dungeon.MoveForward(Direction.West);
+    Card card = dungeon.CurrentCard;
+    switch (act)
+    {
+      case PlayerActions.North: Move(Direction.North); break;
+      case PlayerActions.South: Move(Direction.South); break;
+      case PlayerActions.East: Move(Direction.East); break;
+      case PlayerActions.West: Move(Direction.West); break;
+      case PlayerActions.Open:
+        Log(Check(card, Player.SkillCheck()) ? "The door opens." : "The door holds.");
+        break;
+      case PlayerActions.Climb:
+        if (Player.GetBuff(SpellType.Fly) > 0)
+        {
+          Complete(card);
+          Log("You fly up the cliff.");
+        }
+        else if (Check(card, Player.SkillCheck())) Log("You climb the cliff.");
+        else if (Player.GetBuff(SpellType.Featherfall) > 0) Log("You slip, but float gently down.");
+        else
+        {
+          Log("You slip and fall.");
+          TakeDamage(utility.D6());
+        }
+        break;
+      case PlayerActions.Swim:
+        if (Player.GetBuff(SpellType.WaterBreathing) > 0)
+        {
+          Complete(card);
+          Log("You breathe the water and swim across.");
+        }
+        else if (Check(card, Player.SkillCheck())) Log("You swim across.");
+        else
+        {
+          Log("You struggle in the water and take time to recover.");
+          dungeon.PassTime(1);
+        }
+        break;
+      case PlayerActions.Jump:
+        if (Check(card, Player.SkillCheck())) Log("You leap over the gap.");
+        else if (Player.GetBuff(SpellType.Featherfall) > 0) Log("You fall short, but float gently down.");
+        else
+        {
+          Log("You fall to your death.");
+          TakeDamage((int)Player.hp);
+        }
+        break;
+      case PlayerActions.Fight: Fight(card); break;
+      case PlayerActions.Run:
+        Log("You run back the way you came.");
+        dungeon.MoveBackward();
+        break;
+      case PlayerActions.Search: Search(card); break;
+      case PlayerActions.Drink:
+        int heal = utility.D6();
+        Player.hp += heal;
+        Player.posion = false;
+        card.decorator = DecoratorType.Nothing;
+        card.allowedActions.Remove(PlayerActions.Drink);
+        Log(String.Format("You drink and recover {0} health.", heal));
+        break;
+    }
     UpdateView();
+  }
+
+  //moves the party and meets what lies on the card it arrives on
+  void Move(Direction d)
+  {
+    dungeon.MoveForward(d);
+    Card card = dungeon.CurrentCard;
+    if (card.cardType == CardType.Trap && !card.completed)
+    {
+      if (Player.GetBuff(SpellType.DetectTraps) > 0) Log("You detect the trap and pass it safely.");
+      else if (Player.SkillCheck() >= card.skillTest) Log("You dodge the trap.");
+      else
+      {
+        Log("The trap hits you.");
+        TakeDamage(utility.RandomRange(card.damageMin, card.damageMax));
+      }
+      Complete(card);
+    }
+    if (card.decorator == DecoratorType.Money)
+    {
+      int coins = utility.D6();
+      Player.gold += coins;
+      card.decorator = DecoratorType.Nothing;
+      Log(String.Format("You pick up {0} gold.", coins));
+    }
+    if (card.decorator == DecoratorType.Posion && Player.SkillCheck() < card.skillTest)
+    {
+      Player.posion = true;
+      Log("You breathe the noxious gas and are poisoned.");
+    }
+  }
+
+  //a roll that reaches the card's skill test completes the card
+  bool Check(Card card, int roll)
+  {
+    if (roll < card.skillTest) return false;
+    Complete(card);
+    return true;
+  }
+
+  //the card is dealt with, so its ways open
+  void Complete(Card card)
+  {
+    card.completed = true;
+    dungeon.CheckPlayerSight();
+  }
+
+  //the party's roll, helped by its Arcane Bolt; on a loss each enemy that beats the roll strikes
+  void Fight(Card card)
+  {
+    int roll = Player.SkillCheck();
+    Spell bolt = Player.GetSpellOfType(SpellType.ArcaneBolt);
+    if (bolt != null) roll += (int)bolt.GetEffect();
+    if (Check(card, roll))
+    {
+      Log("You win the battle.");
+      return;
+    }
+    Log("The battle goes against you.");
+    Spell shield = Player.GetSpellOfType(SpellType.ArcaneShield);
+    for (int i = 0; i < card.enemyCount; i++)
+    {
+      Enemy enemy = new Enemy(card.enemy);
+      if (enemy.Attack() <= roll) continue;
+      int dmg = enemy.CalculateDamage();
+      if (shield != null) dmg += (int)shield.GetEffect();
+      if (dmg < 1) dmg = 1;
+      Log(enemy.name + " strikes you.");
+      TakeDamage(dmg);
+    }
+  }
+
+  //a room gives up its treasure once
+  void Search(Card card)
+  {
+    if (card.searched)
+    {
+      Log("You find nothing more.");
+      return;
+    }
+    card.searched = true;
+    dungeon.PassTime(card.searchTime);
+    int roll = utility.D6();
+    if (Player.GetBuff(SpellType.DetectMagic) > 0) roll = utility.Highest(roll, utility.D6());
+    int found = card.treasure * roll;
+    Player.gold += found;
+    Log(String.Format("You search the room and find {0} gold.", found));
   }
 
   //shows the party, the dungeon and the current card
