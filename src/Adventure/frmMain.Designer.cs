@@ -31,6 +31,13 @@ partial class frmMain
     this.flpActions = new FlowLayoutPanel();
     this.btnEnter = new Button();
     this.txtLog = new TextBox();
+    this.lblSpells = new Label();
+    this.lstSpells = new ListBox();
+    this.lblSpellHelp = new Label();
+    this.btnCast = new Button();
+    this.lblStore = new Label();
+    this.lstStore = new ListBox();
+    this.btnBuy = new Button();
     this.pnlStatus.SuspendLayout();
     this.pnlCard.SuspendLayout();
     this.SuspendLayout();
@@ -104,6 +111,38 @@ partial class frmMain
     this.txtLog.ScrollBars = ScrollBars.Vertical;
     this.txtLog.Name = "txtLog";
 
+    //the party's spells
+    this.lblSpells.Location = new Point(650, 220);
+    this.lblSpells.Size = new Size(240, 18);
+    this.lblSpells.Text = "Spells";
+    this.lblSpells.Name = "lblSpells";
+    this.lstSpells.Location = new Point(650, 240);
+    this.lstSpells.Size = new Size(240, 95);
+    this.lstSpells.Name = "lstSpells";
+    this.lstSpells.SelectedIndexChanged += new System.EventHandler(this.lstSpells_SelectedIndexChanged);
+    this.lblSpellHelp.Location = new Point(650, 340);
+    this.lblSpellHelp.Size = new Size(240, 60);
+    this.lblSpellHelp.Name = "lblSpellHelp";
+    this.btnCast.Location = new Point(650, 405);
+    this.btnCast.Size = new Size(240, 28);
+    this.btnCast.Text = "Cast";
+    this.btnCast.Name = "btnCast";
+    this.btnCast.Click += new System.EventHandler(this.btnCast_Click);
+
+    //the village store
+    this.lblStore.Location = new Point(650, 450);
+    this.lblStore.Size = new Size(240, 18);
+    this.lblStore.Text = "Store";
+    this.lblStore.Name = "lblStore";
+    this.lstStore.Location = new Point(650, 470);
+    this.lstStore.Size = new Size(240, 100);
+    this.lstStore.Name = "lstStore";
+    this.btnBuy.Location = new Point(650, 580);
+    this.btnBuy.Size = new Size(240, 30);
+    this.btnBuy.Text = "Buy";
+    this.btnBuy.Name = "btnBuy";
+    this.btnBuy.Click += new System.EventHandler(this.btnBuy_Click);
+
     this.ClientSize = new Size(900, 620);
     this.Controls.Add(this.picMain);
     this.Controls.Add(this.lblDungeon);
@@ -113,6 +152,13 @@ partial class frmMain
     this.Controls.Add(this.flpActions);
     this.Controls.Add(this.btnEnter);
     this.Controls.Add(this.txtLog);
+    this.Controls.Add(this.lblSpells);
+    this.Controls.Add(this.lstSpells);
+    this.Controls.Add(this.lblSpellHelp);
+    this.Controls.Add(this.btnCast);
+    this.Controls.Add(this.lblStore);
+    this.Controls.Add(this.lstStore);
+    this.Controls.Add(this.btnBuy);
     this.FormBorderStyle = FormBorderStyle.FixedSingle;
     this.MaximizeBox = false;
     this.Name = "frmMain";
@@ -135,5 +181,12 @@ partial class frmMain
   private FlowLayoutPanel flpActions;
   private Button btnEnter;
   private TextBox txtLog;
+  private Label lblSpells;
+  private ListBox lstSpells;
+  private Label lblSpellHelp;
+  private Button btnCast;
+  private Label lblStore;
+  private ListBox lstStore;
+  private Button btnBuy;
 }
 }

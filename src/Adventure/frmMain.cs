@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using Archmage;
@@ -14,12 +15,15 @@ public partial class frmMain : Form
   public static Dungeon dungeon;
   //messages since the party arrived on its card
   public static string log = "";
+  //the spells the village store sells
+  List<StoreItem> store = new List<StoreItem>();
 
   public frmMain()
   {
     InitializeComponent();
     pnlStatus.BackgroundImage = Resources.progress_panel;
     pnlCard.BackgroundImage = Resources.card_panel;
+    ShowVillage();
     UpdateView();
   }
 
@@ -109,6 +113,7 @@ public partial class frmMain : Form
         dungeon.MoveBackward();
         break;
       case PlayerActions.Search: Search(card); break;
+      case PlayerActions.Leave: Leave(); break;
       case PlayerActions.Drink:
         int heal = utility.D6();
         Player.hp += heal;
@@ -208,6 +213,54 @@ public partial class frmMain : Form
     Log(String.Format("You search the room and find {0} gold.", found));
   }
 
+  //ends the dungeon, completed when its goal was explored, and goes back to the village
+  void Leave()
+  {
+    if (dungeon.cards.Exists(c => c.goal && c.explored))
+    {
+      dungeon.complete = true;
+      Log(String.Format("You have completed the {0}.", dungeon.name));
+    }
+    Log("You return to the village.");
+    ShowVillage();
+  }
+
+  //the party is in the village, whose store is drawn anew
+  void ShowVillage()
+  {
+    dungeon = null;
+    store.Clear();
+    for (int i = 0; i < 3; i++)
+    {
+      Spell s = Spell.GenerateRandomSpell();
+      store.Add(new StoreItem(s.name, 100, s.type));
+    }
+  }
+
+  //casts a spell on the current card
+  public void Cast(Spell s)
+  {
+    Player.Cast(s);
+    Log(String.Format("You cast {0}.", s.name));
+    UpdateView();
+  }
+
+  //buys a spell from the store: a new one is learnt, a known one goes up a level
+  public void Buy(StoreItem item)
+  {
+    if (Player.gold < item.cost)
+    {
+      Log(String.Format("You need {0} gold for {1}.", item.cost, item.name));
+    }
+    else
+    {
+      Player.gold -= item.cost;
+      Spell s = Player.LearnSpell((SpellType)item.tag);
+      Log(String.Format("You learn {0}, now at level {1}.", s.name, s.level));
+    }
+    UpdateView();
+  }
+
   //shows the party, the dungeon and the current card
   public void UpdateView()
   {
@@ -253,6 +306,15 @@ public partial class frmMain : Form
       lblDungeon.Text = "The Village";
     }
     btnEnter.Enabled = !inDungeon && Player.alive;
+
+    int chosen = lstSpells.SelectedIndex;
+    lstSpells.Items.Clear();
+    foreach (Spell s in Player.spells) lstSpells.Items.Add(String.Format("{0} (level {1})", s.name, s.level));
+    if (chosen < lstSpells.Items.Count) lstSpells.SelectedIndex = chosen;
+    btnCast.Enabled = inDungeon && Player.alive && lstSpells.SelectedIndex >= 0;
+    lstStore.Items.Clear();
+    foreach (StoreItem item in store) lstStore.Items.Add(item);
+    lblStore.Visible = lstStore.Visible = btnBuy.Visible = !inDungeon;
     txtLog.Text = log;
     DrawMap();
   }
@@ -290,6 +352,23 @@ public partial class frmMain : Form
   private void btnEnter_Click(object sender, EventArgs e)
   {
     EnterDungeon();
+  }
+
+  private void lstSpells_SelectedIndexChanged(object sender, EventArgs e)
+  {
+    int i = lstSpells.SelectedIndex;
+    lblSpellHelp.Text = i < 0 ? "" : Player.spells[i].GetHelpText();
+    btnCast.Enabled = dungeon != null && Player.alive && i >= 0;
+  }
+
+  private void btnCast_Click(object sender, EventArgs e)
+  {
+    if (lstSpells.SelectedIndex >= 0) Cast(Player.spells[lstSpells.SelectedIndex]);
+  }
+
+  private void btnBuy_Click(object sender, EventArgs e)
+  {
+    if (lstStore.SelectedItem != null) Buy((StoreItem)lstStore.SelectedItem);
   }
 
   private void btnAction_Click(object sender, EventArgs e)
