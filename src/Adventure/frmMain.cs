@@ -311,7 +311,7 @@ public partial class frmMain : Form
     lstSpells.Items.Clear();
     foreach (Spell s in Player.spells) lstSpells.Items.Add(String.Format("{0} (level {1})", s.name, s.level));
     if (chosen < lstSpells.Items.Count) lstSpells.SelectedIndex = chosen;
-    btnCast.Enabled = inDungeon && Player.alive && lstSpells.SelectedIndex >= 0;
+    lstSpells_SelectedIndexChanged(lstSpells, EventArgs.Empty);
     lstStore.Items.Clear();
     foreach (StoreItem item in store) lstStore.Items.Add(item);
     lblStore.Visible = lstStore.Visible = btnBuy.Visible = !inDungeon;
