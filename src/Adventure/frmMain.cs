@@ -64,10 +64,10 @@ public partial class frmMain : Form
     Card card = dungeon.CurrentCard;
     switch (act)
     {
-      case PlayerActions.North: Move(Direction.North); break;
-      case PlayerActions.South: Move(Direction.South); break;
-      case PlayerActions.East: Move(Direction.East); break;
-      case PlayerActions.West: Move(Direction.West); break;
+      case PlayerActions.North: MoveParty(Direction.North); break;
+      case PlayerActions.South: MoveParty(Direction.South); break;
+      case PlayerActions.East: MoveParty(Direction.East); break;
+      case PlayerActions.West: MoveParty(Direction.West); break;
       case PlayerActions.Open:
         Log(Check(card, Player.SkillCheck()) ? "The door opens." : "The door holds.");
         break;
@@ -113,7 +113,7 @@ public partial class frmMain : Form
         dungeon.MoveBackward();
         break;
       case PlayerActions.Search: Search(card); break;
-      case PlayerActions.Leave: Leave(); break;
+      case PlayerActions.Leave: LeaveDungeon(); break;
       case PlayerActions.Drink:
         int heal = utility.D6();
         Player.hp += heal;
@@ -127,7 +127,7 @@ public partial class frmMain : Form
   }
 
   //moves the party and meets what lies on the card it arrives on
-  void Move(Direction d)
+  void MoveParty(Direction d)
   {
     dungeon.MoveForward(d);
     Card card = dungeon.CurrentCard;
@@ -214,7 +214,7 @@ public partial class frmMain : Form
   }
 
   //ends the dungeon, completed when its goal was explored, and goes back to the village
-  void Leave()
+  void LeaveDungeon()
   {
     if (dungeon.cards.Exists(c => c.goal && c.explored))
     {

@@ -133,7 +133,7 @@ namespace Archmage.Tests
             shield.SetByLevel();
             Player.spells.Add(shield);
             Card battle = Test(CardType.Attack, 99);
-            battle.enemy = EnemyType.Rat;
+            battle.enemy = EnemyType.Orc;
             battle.enemyCount = 20;
             On(battle);
 
