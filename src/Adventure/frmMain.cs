@@ -279,8 +279,8 @@ public partial class frmMain : Form
     status += Player.posion ? "Poisoned" : "Not poisoned";
     lblStatus.Text = status;
 
-    foreach (Control c in flpActions.Controls) c.Dispose();
-    flpActions.Controls.Clear();
+    //a disposed button leaves the panel, so the first is disposed until none is left
+    while (flpActions.Controls.Count > 0) flpActions.Controls[0].Dispose();
     pnlCard.Visible = inDungeon;
     if (inDungeon)
     {
