@@ -156,10 +156,10 @@ public partial class frmMain : Form
     }
   }
 
-  //a roll that reaches the card's skill test completes the card
+  //a roll that reaches the card's skill test completes the card; a completed card passes without one
   bool Check(Card card, int roll)
   {
-    if (roll < card.skillTest) return false;
+    if (!card.completed && roll < card.skillTest) return false;
     Complete(card);
     return true;
   }

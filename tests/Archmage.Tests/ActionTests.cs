@@ -123,6 +123,13 @@ namespace Archmage.Tests
             form.DoAction(PlayerActions.Fight);
             Assert.True(battle.completed);
             Assert.Contains(PlayerActions.South, battle.allowedActions);
+
+            float hp = Player.hp;
+            battle.skillTest = 99;
+            form.DoAction(PlayerActions.Fight);
+            Assert.Equal(hp, Player.hp);
+            Assert.True(battle.completed);
+            Assert.Equal(2, Regex.Matches(frmMain.log, "You win the battle").Count);
         }
 
         [Fact]
