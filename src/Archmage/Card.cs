@@ -420,7 +420,7 @@ namespace Archmage
             }
             if (cardType == CardType.Crack)
             {
-                desc = String.Format("You enter a {0}ft x {1}ft room.  The ceiling is {2}ft above you.", sizeWidth, sizeLength, sizeHeight);
+                desc = String.Format("You squeeze into a narrow crack in the rock.");
                 desc += String.Format("\r\nIt will take {0}hrs to safely traverse.", travelTime);
             }
             // The location is chosen again on every call, so the same trap may be placed in the

@@ -43,6 +43,14 @@ namespace Archmage.Tests
         }
 
         [Fact]
+        public void CrackIsNotDescribedAsARoom()
+        {
+            string desc = Card.Generate(CardType.Crack).GetDescription();
+            Assert.DoesNotContain("room", desc);
+            Assert.Contains("crack", desc);
+        }
+
+        [Fact]
         public void CardNeverHoldsOneActionTwice()
         {
             Card battle = Card.Generate(CardType.Attack);
