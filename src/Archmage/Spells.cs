@@ -318,8 +318,8 @@ namespace Archmage
         }
         public override void SetByLevel()
         {
-            // Effect is stored as a negative number, from -1 at level 1 down to -3 at level 3, and
-            // the help text prints that signed value.
+            // Effect is stored as a negative number, from -1 at level 1 down to -3 at level 3, since
+            // it is added to the damage; the help text prints its size.
             if (level == 1)
                 effect = -1;
             if (level == 2)
@@ -329,7 +329,7 @@ namespace Archmage
         }
         public override string GetHelpText()
         {
-            return string.Format("Reduces damage recieved in combat by {0} (minimum of 1).", effect);
+            return string.Format("Reduces damage recieved in combat by {0} (minimum of 1).", -effect);
         }
     }
 
