@@ -70,7 +70,7 @@ class Combat
         emberCounter = emberCounter -1;
       }
 
-      if(c.health <1)
+      if(c.health <1 && Values.health >0)
       {
         Console.WriteLine("You defeated the Orc! Good job!");
       }
