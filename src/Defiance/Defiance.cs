@@ -23,8 +23,7 @@ namespace Defiance
 
 		public static void Play(string s)
 		{
-			System.Media.SoundPlayer player = null;
-			player = new System.Media.SoundPlayer (path + s);
+			System.Media.SoundPlayer player = new System.Media.SoundPlayer (path + s);
 			player.Play();
 		}
 	}
@@ -44,7 +43,7 @@ namespace Defiance
 		/// <summary>
 		/// Milliseconds per frame, for example 1000 / 60 ≈ 16.67 at the default rate.
 		/// </summary>
-		public static float TimePerFrame() {return 1000.0f / (float)utility.FrameRate;}
+		public static float TimePerFrame() {return 1000.0f / utility.FrameRate;}
 		
 		static Random random = new Random();
 		
@@ -69,9 +68,7 @@ namespace Defiance
 		{
 			// Ticks count from the start of year 1 UTC, so the result is an absolute millisecond
 			// count that is only useful as a difference.
-			TimeSpan t = new TimeSpan(DateTime.UtcNow.Ticks);
-			double millisecondsTimestamp = t.TotalMilliseconds;
-			return (long)millisecondsTimestamp;
+			return (long)new TimeSpan(DateTime.UtcNow.Ticks).TotalMilliseconds;
 		}
 		
 		public static string TimeToString(long time)
@@ -80,9 +77,7 @@ namespace Defiance
 			// Fractional seconds are truncated. For example, 125900 ms gives t = 125, m = 2 and t
 			// = 5, which is formatted as "2:05".
 			int t = (int)(time/1000);
-			int m = 0;
-			
-			m = t/60;
+			int m = t/60;
 			
 			t = t - (m*60);
 			
