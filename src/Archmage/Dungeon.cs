@@ -169,7 +169,7 @@ namespace Archmage
             // Two D6 plus one hour per card: rolls of 3 and 4 with 20 cards give 27, and the point
             // of no return becomes 13.5.
             timeLeft = utility.D6() + utility.D6() + cards.Count;
-            pointofnoreturn = (float)timeLeft / 2;
+            pointofnoreturn = timeLeft / 2;
         }
             
 
@@ -347,9 +347,7 @@ namespace Archmage
 
         public float ReturnTime()
         {
-            float time = 0;
-            
-            return time;
+            return 0;
         }
 
         public override string ToString()

@@ -112,8 +112,7 @@ namespace Archmage
         /// </summary>
         public static Spell LearnSpell(SpellType s)
         {
-            Spell newSpell = null;
-            newSpell = GetSpellOfType(s);
+            Spell newSpell = GetSpellOfType(s);
             if (newSpell != null)
             {
                 newSpell.level += 1;
@@ -147,9 +146,7 @@ namespace Archmage
             // Keeps a strong spell from pushing the test below 0.
             if (Adventure.frmMain.dungeon.CurrentCard.skillTest < 0)
                 Adventure.frmMain.dungeon.CurrentCard.skillTest = 0;
-            string basename = "magic";
-            int rand = utility.RandomRange(1, 3);
-            Defiance.Sound.Play(basename + rand.ToString() + ".wav");
+            Defiance.Sound.Play("magic" + utility.RandomRange(1, 3) + ".wav");
         }
 
         /// <summary>

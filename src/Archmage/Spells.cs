@@ -85,9 +85,7 @@ namespace Archmage
 
         public static Spell GenerateRandomSpell()
         {
-            
-            Spell s = GetFromType(GetRandomSpellType());
-            return s;
+            return GetFromType(GetRandomSpellType());
         }
 
         /// <summary>

@@ -51,12 +51,8 @@ namespace Archmage
             if (facing == Direction.North) dY = -1;
             if (facing == Direction.East) dX = 1;
             if (facing == Direction.West) dX = -1;
-            
-            int nextX = this.x + dX;
-            int nextY = this.y + dY;
-           
-            this.x = nextX;
-            this.y = nextY;
+            this.x += dX;
+            this.y += dY;
         }
 
         // check to see if we will split
